@@ -14,8 +14,8 @@ namespace Solar_Calculater
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
-            // All totals are reset on every click, so pressing the button again recomputes from
-            // scratch instead of adding to the previous result.
+            // All totals and the five group labels are reset on every click, so pressing the
+            // button again recomputes from scratch instead of adding to the previous result.
             totalEnergy = 0;
             energy = 0;
             energyEntertainment = 0;
@@ -23,6 +23,7 @@ namespace Solar_Calculater
             energyAirCondationing = 0;
             energyCleaning = 0;
             energyLighting = 0; 
+            label2.Text = label3.Text = label4.Text = label5.Text = label6.Text = "0 WH";
 
             if (comboBox8.Text != "0")
             {
@@ -31,7 +32,7 @@ namespace Solar_Calculater
                 energyLighting += Convert.ToDouble(comboBox8.Text) * Convert.ToDouble(comboBox7.Text) * Convert.ToDouble(textBox4.Text);
 
                 // A group label is written only when one of its rows is included. A group with no
-                // included rows keeps the text from the previous click.
+                // included rows keeps the 0 WH that it was reset to above.
                 label6.Text = energyLighting.ToString() + " WH";
 
                 // This adds the same product that was just added to the group, so before the

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Solar_Calculater
+{
+    public class SolarInsolationAirMass : Form
+    {
+    }
+}
