@@ -68,27 +68,23 @@ namespace Solar_Calculater
             panel1 = new Panel { Location = new Point(890, 30), Size = new Size(330, 560), BorderStyle = BorderStyle.FixedSingle };
             panel1.Controls.Add(label187 = new Label { Text = "Solar System", Font = new Font(Font, FontStyle.Bold), Location = new Point(10, 8), AutoSize = true });
             y = 35;
-            Field(label160 = new Label(), "Efficiency", comboBox108 = new ComboBox(), label161 = new Label(), "%", ref y);
+            Field(panel1, label160 = new Label(), "Efficiency", comboBox108 = new ComboBox(), label161 = new Label(), "%", ref y);
             Fill(comboBox108, 50, 100, 5, "80");
-            panel1.Controls.Add(button2 = new Button { Text = "Calculate total energy", Location = new Point(10, y), Size = new Size(250, 25) });
-            button2.Click += button2_Click;
-            y += 35;
-            Field(label162 = new Label(), "Total energy", textBox61 = new TextBox { ReadOnly = true }, label163 = new Label(), "WH", ref y);
-            Field(label164 = new Label(), "Power rating of panels", textBox57 = new TextBox(), label165 = new Label(), "W", ref y);
-            Field(label167 = new Label(), "Hours of charging", textBox58 = new TextBox(), label168 = new Label(), "h", ref y);
-            Field(label169 = new Label(), "Ampere hours of batteries", textBox59 = new TextBox(), label171 = new Label(), "Ah", ref y);
-            Field(label172 = new Label(), "Voltage of batteries", textBox60 = new TextBox(), label175 = new Label(), "V", ref y);
-            Field(label179 = new Label(), "Energy from batteries", comboBox109 = new ComboBox(), label180 = new Label(), "%", ref y);
+            button2 = AddButton(panel1, "Calculate total energy", button2_Click, ref y);
+            Field(panel1, label162 = new Label(), "Total energy", textBox61 = new TextBox { ReadOnly = true }, label163 = new Label(), "WH", ref y);
+            Field(panel1, label164 = new Label(), "Power rating of panels", textBox57 = new TextBox(), label165 = new Label(), "W", ref y);
+            Field(panel1, label167 = new Label(), "Hours of charging", textBox58 = new TextBox(), label168 = new Label(), "h", ref y);
+            Field(panel1, label169 = new Label(), "Ampere hours of batteries", textBox59 = new TextBox(), label171 = new Label(), "Ah", ref y);
+            Field(panel1, label172 = new Label(), "Voltage of batteries", textBox60 = new TextBox(), label175 = new Label(), "V", ref y);
+            Field(panel1, label179 = new Label(), "Energy from batteries", comboBox109 = new ComboBox(), label180 = new Label(), "%", ref y);
             Fill(comboBox109, 10, 100, 10, "100");
-            Field(label21 = new Label(), "Depth of discharge", DepthOfDischarge = new ComboBox(), label22 = new Label(), "%", ref y);
+            Field(panel1, label21 = new Label(), "Depth of discharge", DepthOfDischarge = new ComboBox(), label22 = new Label(), "%", ref y);
             Fill(DepthOfDischarge, 10, 100, 10, "50");
-            panel1.Controls.Add(button1 = new Button { Text = "Calculate", Location = new Point(10, y), Size = new Size(250, 25) });
-            button1.Click += button1_Click;
-            y += 35;
-            Field(label181 = new Label(), "Number of panels", textBox55 = new TextBox { ReadOnly = true }, null, null, ref y);
-            Field(label182 = new Label(), "Number of batteries", textBox56 = new TextBox { ReadOnly = true }, null, null, ref y);
-            Field(label176 = new Label(), "Charge controller rating", textBoxCCR = new TextBox { ReadOnly = true }, label177 = new Label(), "A", ref y);
-            Field(label178 = new Label(), "Load", textBox62 = new TextBox { ReadOnly = true }, label173 = new Label(), "W", ref y);
+            button1 = AddButton(panel1, "Calculate", button1_Click, ref y);
+            Field(panel1, label181 = new Label(), "Number of panels", textBox55 = new TextBox { ReadOnly = true }, null, null, ref y);
+            Field(panel1, label182 = new Label(), "Number of batteries", textBox56 = new TextBox { ReadOnly = true }, null, null, ref y);
+            Field(panel1, label176 = new Label(), "Charge controller rating", textBoxCCR = new TextBox { ReadOnly = true }, label177 = new Label(), "A", ref y);
+            Field(panel1, label178 = new Label(), "Load", textBox62 = new TextBox { ReadOnly = true }, label173 = new Label(), "W", ref y);
 
             Controls.AddRange(new Control[] { panel1, tableLayoutPanel1, tableLayoutPanel5, tableLayoutPanel4, tableLayoutPanel6, tableLayoutPanel7, menuStrip1 });
             MainMenuStrip = menuStrip1;
@@ -130,24 +126,37 @@ namespace Solar_Calculater
             group.SetColumnSpan(panel, 2);
         }
 
-        /// <summary>One captioned field of the sizing panel, with its unit where it has one.</summary>
-        private void Field(Label caption, string text, Control field, Label unit, string unitText, ref int y)
+        /// <summary>
+        /// One captioned field of the sizing panel or of a tool window, with its unit where it has
+        /// one.
+        /// </summary>
+        internal static void Field(Control parent, Label caption, string text, Control field, Label unit, string unitText, ref int y)
         {
             caption.Text = text;
             caption.Location = new Point(10, y + 3);
             caption.Size = new Size(165, 15);
             field.Location = new Point(180, y);
             field.Size = new Size(80, 20);
-            panel1.Controls.Add(caption);
-            panel1.Controls.Add(field);
+            parent.Controls.Add(caption);
+            parent.Controls.Add(field);
             if (unit != null)
             {
                 unit.Text = unitText;
                 unit.Location = new Point(265, y + 3);
                 unit.AutoSize = true;
-                panel1.Controls.Add(unit);
+                parent.Controls.Add(unit);
             }
             y += 30;
+        }
+
+        /// <summary>A full-width button of the sizing panel or of a tool window.</summary>
+        internal static Button AddButton(Control parent, string text, EventHandler click, ref int y)
+        {
+            Button button = new Button { Text = text, Location = new Point(10, y), Size = new Size(250, 25) };
+            button.Click += click;
+            parent.Controls.Add(button);
+            y += 35;
+            return button;
         }
 
         /// <summary>A list to pick from, with the numbers from..to by step.</summary>
