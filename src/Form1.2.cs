@@ -14,6 +14,24 @@ namespace Solar_Calculater
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
+            // Each included row (quantity, wattage) needs a number in its wattage field. This comes
+            // before the resets, so a refused click leaves the previous results.
+            Control[,] rows = { { comboBox8, textBox4 }, { comboBox10, textBox5 }, { comboBox12, textBox6 }, { comboBox14, textBox7 },
+                { comboBox16, textBox8 }, { comboBox18, textBox9 }, { comboBox20, textBox10 }, { comboBox26, textBox13 },
+                { comboBox30, textBox15 }, { comboBox34, textBox17 }, { comboBox36, textBox18 }, { comboBox38, textBox19 },
+                { comboBox40, textBox20 }, { comboBox42, textBox21 }, { comboBox48, textBox24 }, { comboBox52, textBox26 },
+                { comboBox54, textBox27 }, { comboBox56, textBox28 }, { comboBox60, textBox30 }, { comboBox62, textBox31 },
+                { comboBox66, textBox33 }, { comboBox68, textBox34 }, { comboBox74, textBox37 }, { comboBox78, textBox39 },
+                { comboBox92, textBox46 }, { comboBox96, textBox48 }, { comboBox98, textBox49 }, { comboBox106, textBox53 } };
+            for (int i = 0; i < rows.GetLength(0); i++)
+            {
+                if (rows[i, 0].Text != "0" && !double.TryParse(rows[i, 1].Text, out _))
+                {
+                    MessageBox.Show("Wattage of an appliance in use is not entered or is not a number");
+                    return;
+                }
+            }
+
             // All totals and the five group labels are reset on every click, so pressing the
             // button again recomputes from scratch instead of adding to the previous result.
             totalEnergy = 0;

@@ -542,6 +542,11 @@ namespace Solar_Calculater
                 MessageBox.Show("Power rating of panels or Hours of charging or Ampere hours of batteries or Voltage of batteries is not entered");
                 return;
             }
+            if (!double.TryParse(textBox57.Text, out _) || !double.TryParse(textBox58.Text, out _) || !double.TryParse(textBox59.Text, out _) || !double.TryParse(textBox60.Text, out _))
+            {
+                MessageBox.Show("Power rating of panels or Hours of charging or Ampere hours of batteries or Voltage of batteries is not a number");
+                return;
+            }
             totalEnergy = Convert.ToDouble(textBox61.Text);
             double panelRows = 0;
             double batteryRows = 0;

@@ -59,7 +59,7 @@ namespace Solar_Calculater.Tests
         }
 
         [Fact]
-        public void SizingGuardsShowAMessageAndLeaveTheResults()
+        public void GuardsShowAMessageAndLeaveTheResults()
         {
             var form = new Form1();
             Set(form, "textBox57", "250");
@@ -68,11 +68,20 @@ namespace Solar_Calculater.Tests
             Set(form, "textBox60", "12");
             Assert.True(AnswersMessageBox(() => Click(form, "button1_Click")));
             Assert.Equal("", Text(form, "textBox55"));
+            Click(form, "button2_Click");
+            Set(form, "textBox57", "abc");
+            Assert.True(AnswersMessageBox(() => Click(form, "button1_Click")));
+            Assert.Equal("", Text(form, "textBox55"));
 
             form = TotalEnergy();
             Assert.True(AnswersMessageBox(() => Click(form, "button1_Click")));
             Assert.Equal("", Text(form, "textBox56"));
             Assert.Equal("", Text(form, "textBox62"));
+
+            Set(form, "textBox4", "");
+            Assert.True(AnswersMessageBox(() => Click(form, "button2_Click")));
+            Assert.Equal("150 WH", Text(form, "label6"));
+            Assert.Equal("4687.5", Text(form, "textBox61"));
         }
 
         [Fact]
