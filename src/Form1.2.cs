@@ -457,11 +457,15 @@ namespace Solar_Calculater
 
         /// <summary>
         /// Closing any Form1 ends the whole application, including companion tool windows and Form1
-        /// instances hidden by New.
+        /// instances hidden by New. A close that Application.Exit raises itself does not call it
+        /// again, which would recurse until the stack overflows.
         /// </summary>
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Application.Exit();
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+            {
+                Application.Exit();
+            }
         }
 
         /// <summary>
