@@ -10,7 +10,7 @@ namespace Solar_Calculater
         /// Sums every included appliance row into its group total and into the grand total, then
         /// scales the grand total for efficiency and shows it in textBox61. Rows are independent. A
         /// new row must update its group field, that group's label, totalEnergy and energy in the
-        /// same pattern.
+        /// same pattern, and join the rows checked at the top.
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
