@@ -8,7 +8,8 @@ namespace Solar_Calculater
     {
         /// <summary>
         /// Creates the menu, the five appliance groups with their rows and the sizing panel, and
-        /// wires the handlers of Form1.cs and Form1.2.cs. The pictures are blank placeholders.
+        /// wires the handlers of Form1.cs and Form1.EnergyAndMenus.cs. The pictures are blank
+        /// placeholders.
         /// </summary>
         private void InitializeComponent()
         {
