@@ -367,15 +367,15 @@ namespace Solar_Calculater
 
             }
 
-            double innefic = 0;
+            double efficiency = 0;
             // comboBox108 holds a percentage, so 80 becomes 0.8. Non-numeric text throws
             // FormatException here, after every group label has already been updated.
-            innefic = Convert.ToDouble(comboBox108.Text) / 100;
+            efficiency = Convert.ToDouble(comboBox108.Text) / 100;
 
             // Dividing by the fraction raises the total to cover losses: 1000 WH at 80 gives 1000
             // / 0.8 = 1250 WH. A value of 0 is a double division by zero, so the result is
             // Infinity, or NaN when no row was included.
-            totalEnergy /= innefic;
+            totalEnergy /= efficiency;
 
             textBox61.Text = totalEnergy.ToString();
         }

@@ -550,21 +550,21 @@ namespace Solar_Calculater
             totalEnergy = Convert.ToDouble(textBox61.Text);
             double panelRows = 0;
             double batteryRows = 0;
-            double enrgyPerHr = 0;
+            double controllerRating = 0;
             // The panel count is the total divided by what one panel yields over the charging
             // hours. For example, 3000 / (250 × 5) = 2.4. A rating or hours of 0 gives Infinity,
             // or NaN when the total is also 0.
             panelRows = totalEnergy / (Convert.ToDouble(textBox57.Text) * Convert.ToDouble(textBox58.Text));
             // Rounding up turns a fractional need into one more whole panel, so 2.4 becomes 3 and
             // an exact 2.0 stays 2.
-            double check1 = Math.Ceiling(panelRows);
-            if (check1 < panelRows)
+            double panelCount = Math.Ceiling(panelRows);
+            if (panelCount < panelRows)
             {
-                check1 += 1;
+                panelCount += 1;
             }
             // The rounded panel count must be written here first, because the controller rating
             // below reads it back from textBox55.
-            textBox55.Text = check1.ToString();
+            textBox55.Text = panelCount.ToString();
             // This is the number of batteries whose amp-hours × voltage cover the total. For
             // example, 3000 / (100 × 12) = 2.5.
             batteryRows = totalEnergy / (Convert.ToDouble(textBox59.Text) * Convert.ToDouble(textBox60.Text));
@@ -575,17 +575,17 @@ namespace Solar_Calculater
             // share of it is used. For example, 2.25 / 0.5 = 4.5. A depth of 0 gives Infinity.
             batteryRows /= (Convert.ToDouble(DepthOfDischarge.Text) / 100);
             // Rounds up the same way as the panels, so 4.5 becomes 5 batteries.
-            double check2 = Math.Ceiling(batteryRows);
-            if (check2 < batteryRows)
+            double batteryCount = Math.Ceiling(batteryRows);
+            if (batteryCount < batteryRows)
             {
-                check2 += 1;
+                batteryCount += 1;
             }
-            textBox56.Text = check2.ToString();
+            textBox56.Text = batteryCount.ToString();
             // This is panel rating × rounded panel count ÷ battery voltage, watts over volts, so
             // the result is in amps. For example, 250 × 3 / 12 = 62.5. It uses the whole panel
             // count, not the fractional one, and is shown without rounding.
-            enrgyPerHr = Convert.ToDouble(textBox57.Text)*Convert.ToDouble(textBox55.Text)/Convert.ToDouble(textBox60.Text);
-            textBoxCCR.Text = enrgyPerHr.ToString();
+            controllerRating = Convert.ToDouble(textBox57.Text)*Convert.ToDouble(textBox55.Text)/Convert.ToDouble(textBox60.Text);
+            textBoxCCR.Text = controllerRating.ToString();
             // The energy field is not changed in this method, so textBox62 shows whatever the
             // field holds when the button is pressed. That is 0 until something else assigns it.
             textBox62.Text = energy.ToString();
