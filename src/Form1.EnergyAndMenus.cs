@@ -9,7 +9,7 @@ namespace Solar_Calculater
         /// <summary>
         /// Sums every included appliance row into its group total and into the grand total, then
         /// scales the grand total for efficiency and shows it in textBox61. Rows are independent. A
-        /// new row must update its group field, that group's label, totalEnergy and energy in the
+        /// new row must update its group field, that group's label, totalEnergy and load in the
         /// same pattern, and join the rows checked at the top.
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
@@ -35,7 +35,7 @@ namespace Solar_Calculater
             // All totals and the five group labels are reset on every click, so pressing the
             // button again recomputes from scratch instead of adding to the previous result.
             totalEnergy = 0;
-            energy = 0;
+            load = 0;
             energyEntertainment = 0;
             energyKitchen = 0;
             energyAirCondationing = 0;
@@ -58,9 +58,9 @@ namespace Solar_Calculater
                 // lines together.
                 totalEnergy+= Convert.ToDouble(comboBox8.Text) * Convert.ToDouble(comboBox7.Text) * Convert.ToDouble(textBox4.Text);
 
-                // Only two of the three factors are used here; comboBox7 is left out. This method
-                // does not display energy.
-                energy += Convert.ToDouble(textBox4.Text) * Convert.ToDouble(comboBox8.Text);
+                // Only two of the three factors are used here; the hours (comboBox7) are left out,
+                // as the load is in watts. This method does not display the load.
+                load += Convert.ToDouble(textBox4.Text) * Convert.ToDouble(comboBox8.Text);
 
                 
             }
@@ -72,7 +72,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox10.Text) * Convert.ToDouble(comboBox9.Text) * Convert.ToDouble(textBox5.Text);
 
-                energy += Convert.ToDouble(textBox5.Text) * Convert.ToDouble(comboBox10.Text);
+                load += Convert.ToDouble(textBox5.Text) * Convert.ToDouble(comboBox10.Text);
 
             }
             if (comboBox12.Text != "0")
@@ -83,7 +83,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox12.Text) * Convert.ToDouble(comboBox11.Text) * Convert.ToDouble(textBox6.Text);
 
-                energy += Convert.ToDouble(textBox6.Text) * Convert.ToDouble(comboBox12.Text);
+                load += Convert.ToDouble(textBox6.Text) * Convert.ToDouble(comboBox12.Text);
 
             }
             if (comboBox14.Text != "0")
@@ -94,7 +94,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox14.Text) * Convert.ToDouble(comboBox13.Text) * Convert.ToDouble(textBox7.Text);
 
-                energy += Convert.ToDouble(textBox7.Text)* Convert.ToDouble(comboBox14.Text);
+                load += Convert.ToDouble(textBox7.Text)* Convert.ToDouble(comboBox14.Text);
 
             }
             if (comboBox16.Text != "0")
@@ -105,7 +105,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox16.Text) * Convert.ToDouble(comboBox15.Text) * Convert.ToDouble(textBox8.Text);
 
-                energy += Convert.ToDouble(textBox8.Text) * Convert.ToDouble(comboBox16.Text);
+                load += Convert.ToDouble(textBox8.Text) * Convert.ToDouble(comboBox16.Text);
 
             }
 
@@ -120,7 +120,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox18.Text) * Convert.ToDouble(comboBox17.Text) * Convert.ToDouble(textBox9.Text);
 
-                energy += Convert.ToDouble(textBox9.Text) * Convert.ToDouble(comboBox18.Text);
+                load += Convert.ToDouble(textBox9.Text) * Convert.ToDouble(comboBox18.Text);
 
             }
             if (comboBox20.Text != "0")
@@ -131,7 +131,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox20.Text) * Convert.ToDouble(comboBox19.Text) * Convert.ToDouble(textBox10.Text);
 
-                energy += Convert.ToDouble(textBox10.Text) * Convert.ToDouble(comboBox20.Text);
+                load += Convert.ToDouble(textBox10.Text) * Convert.ToDouble(comboBox20.Text);
 
             }
             if (comboBox26.Text != "0")
@@ -142,7 +142,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox26.Text) * Convert.ToDouble(comboBox25.Text) * Convert.ToDouble(textBox13.Text);
 
-                energy += Convert.ToDouble(textBox13.Text) * Convert.ToDouble(comboBox26.Text);
+                load += Convert.ToDouble(textBox13.Text) * Convert.ToDouble(comboBox26.Text);
 
             }
             if (comboBox30.Text != "0")
@@ -153,7 +153,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox30.Text) * Convert.ToDouble(comboBox29.Text) * Convert.ToDouble(textBox15.Text);
 
-                energy += Convert.ToDouble(textBox15.Text) * Convert.ToDouble(comboBox30.Text);
+                load += Convert.ToDouble(textBox15.Text) * Convert.ToDouble(comboBox30.Text);
 
             }
             if (comboBox34.Text != "0")
@@ -164,7 +164,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox34.Text) * Convert.ToDouble(comboBox33.Text) * Convert.ToDouble(textBox17.Text);
 
-                energy += Convert.ToDouble(textBox17.Text) * Convert.ToDouble(comboBox34.Text);
+                load += Convert.ToDouble(textBox17.Text) * Convert.ToDouble(comboBox34.Text);
 
             }
             if (comboBox36.Text != "0")
@@ -175,7 +175,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox36.Text) * Convert.ToDouble(comboBox35.Text) * Convert.ToDouble(textBox18.Text);
 
-                energy += Convert.ToDouble(textBox18.Text) * Convert.ToDouble(comboBox36.Text);
+                load += Convert.ToDouble(textBox18.Text) * Convert.ToDouble(comboBox36.Text);
 
             }
             if (comboBox38.Text != "0")
@@ -186,7 +186,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox38.Text) * Convert.ToDouble(comboBox37.Text) * Convert.ToDouble(textBox19.Text);
 
-                energy += Convert.ToDouble(textBox19.Text) * Convert.ToDouble(comboBox38.Text);
+                load += Convert.ToDouble(textBox19.Text) * Convert.ToDouble(comboBox38.Text);
 
             }
             if (comboBox40.Text != "0")
@@ -197,7 +197,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox40.Text) * Convert.ToDouble(comboBox39.Text) * Convert.ToDouble(textBox20.Text);
 
-                energy += Convert.ToDouble(textBox20.Text) * Convert.ToDouble(comboBox40.Text);
+                load += Convert.ToDouble(textBox20.Text) * Convert.ToDouble(comboBox40.Text);
 
             }
             if (comboBox42.Text != "0")
@@ -208,7 +208,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox42.Text) * Convert.ToDouble(comboBox41.Text) * Convert.ToDouble(textBox21.Text);
 
-                energy += Convert.ToDouble(textBox21.Text) * Convert.ToDouble(comboBox42.Text);
+                load += Convert.ToDouble(textBox21.Text) * Convert.ToDouble(comboBox42.Text);
 
             }
             if (comboBox48.Text != "0")
@@ -219,7 +219,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox48.Text) * Convert.ToDouble(comboBox47.Text) * Convert.ToDouble(textBox24.Text);
 
-                energy += Convert.ToDouble(textBox24.Text) * Convert.ToDouble(comboBox48.Text);
+                load += Convert.ToDouble(textBox24.Text) * Convert.ToDouble(comboBox48.Text);
 
             }
             if (comboBox52.Text != "0")
@@ -231,7 +231,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox52.Text) * Convert.ToDouble(comboBox107.Text) * Convert.ToDouble(textBox26.Text);
 
-                energy += Convert.ToDouble(textBox26.Text) * Convert.ToDouble(comboBox52.Text);
+                load += Convert.ToDouble(textBox26.Text) * Convert.ToDouble(comboBox52.Text);
 
             }
             if (comboBox54.Text != "0")
@@ -242,7 +242,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox54.Text) * Convert.ToDouble(comboBox53.Text) * Convert.ToDouble(textBox27.Text);
 
-                energy += Convert.ToDouble(textBox27.Text) * Convert.ToDouble(comboBox54.Text);
+                load += Convert.ToDouble(textBox27.Text) * Convert.ToDouble(comboBox54.Text);
 
             }
             if (comboBox56.Text != "0")
@@ -253,7 +253,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox56.Text) * Convert.ToDouble(comboBox55.Text) * Convert.ToDouble(textBox28.Text);
 
-                energy += Convert.ToDouble(textBox28.Text) * Convert.ToDouble(comboBox56.Text);
+                load += Convert.ToDouble(textBox28.Text) * Convert.ToDouble(comboBox56.Text);
 
             }
             if (comboBox60.Text != "0")
@@ -264,7 +264,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox60.Text) * Convert.ToDouble(comboBox59.Text) * Convert.ToDouble(textBox30.Text);
 
-                energy += Convert.ToDouble(textBox30.Text) * Convert.ToDouble(comboBox60.Text);
+                load += Convert.ToDouble(textBox30.Text) * Convert.ToDouble(comboBox60.Text);
 
             }
             if (comboBox62.Text != "0")
@@ -275,7 +275,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox62.Text) * Convert.ToDouble(comboBox61.Text) * Convert.ToDouble(textBox31.Text);
 
-                energy += Convert.ToDouble(textBox31.Text) * Convert.ToDouble(comboBox62.Text);
+                load += Convert.ToDouble(textBox31.Text) * Convert.ToDouble(comboBox62.Text);
 
             }
             if (comboBox66.Text != "0")
@@ -286,7 +286,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox66.Text) * Convert.ToDouble(comboBox65.Text) * Convert.ToDouble(textBox33.Text);
 
-                energy += Convert.ToDouble(textBox33.Text) * Convert.ToDouble(comboBox66.Text);
+                load += Convert.ToDouble(textBox33.Text) * Convert.ToDouble(comboBox66.Text);
 
             }
             if (comboBox68.Text != "0")
@@ -297,7 +297,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox68.Text) * Convert.ToDouble(comboBox67.Text) * Convert.ToDouble(textBox34.Text);
 
-                energy += Convert.ToDouble(textBox34.Text) * Convert.ToDouble(comboBox68.Text);
+                load += Convert.ToDouble(textBox34.Text) * Convert.ToDouble(comboBox68.Text);
 
             }
             if (comboBox74.Text != "0")
@@ -308,7 +308,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox74.Text) * Convert.ToDouble(comboBox73.Text) * Convert.ToDouble(textBox37.Text);
     
-                energy+= Convert.ToDouble(textBox37.Text) * Convert.ToDouble(comboBox74.Text);
+                load+= Convert.ToDouble(textBox37.Text) * Convert.ToDouble(comboBox74.Text);
 
             }
             if (comboBox78.Text != "0")
@@ -319,7 +319,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox78.Text) * Convert.ToDouble(comboBox77.Text) * Convert.ToDouble(textBox39.Text);
 
-                energy += Convert.ToDouble(textBox39.Text) * Convert.ToDouble(comboBox78.Text);
+                load += Convert.ToDouble(textBox39.Text) * Convert.ToDouble(comboBox78.Text);
 
             }
             if (comboBox92.Text != "0")
@@ -330,7 +330,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox92.Text) * Convert.ToDouble(comboBox91.Text) * Convert.ToDouble(textBox46.Text);
     
-                energy += Convert.ToDouble(textBox46.Text) * Convert.ToDouble(comboBox92.Text);
+                load += Convert.ToDouble(textBox46.Text) * Convert.ToDouble(comboBox92.Text);
 
             }
             if (comboBox96.Text != "0")
@@ -341,7 +341,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox96.Text) * Convert.ToDouble(comboBox95.Text) * Convert.ToDouble(textBox48.Text);
 
-                energy += Convert.ToDouble(textBox48.Text) * Convert.ToDouble(comboBox96.Text);
+                load += Convert.ToDouble(textBox48.Text) * Convert.ToDouble(comboBox96.Text);
 
             }
             if (comboBox98.Text != "0")
@@ -352,7 +352,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox98.Text) * Convert.ToDouble(comboBox97.Text) * Convert.ToDouble(textBox49.Text);
 
-                energy += Convert.ToDouble(textBox49.Text) * Convert.ToDouble(comboBox98.Text);
+                load += Convert.ToDouble(textBox49.Text) * Convert.ToDouble(comboBox98.Text);
 
             }
             if (comboBox106.Text != "0")
@@ -363,7 +363,7 @@ namespace Solar_Calculater
 
                 totalEnergy += Convert.ToDouble(comboBox106.Text) * Convert.ToDouble(comboBox105.Text) * Convert.ToDouble(textBox53.Text);
 
-                energy += Convert.ToDouble(textBox53.Text) * Convert.ToDouble(comboBox106.Text);
+                load += Convert.ToDouble(textBox53.Text) * Convert.ToDouble(comboBox106.Text);
 
             }
 

@@ -8,7 +8,7 @@ namespace Solar_Calculater
     public partial class Form1 : Form
     {
         double totalEnergy;
-        double energy;
+        double load;
         double energyEntertainment;
         double energyKitchen;
         double energyAirCondationing;
@@ -586,9 +586,9 @@ namespace Solar_Calculater
             // count, not the fractional one, and is shown without rounding.
             controllerRating = Convert.ToDouble(textBox57.Text)*Convert.ToDouble(textBox55.Text)/Convert.ToDouble(textBox60.Text);
             textBoxCCR.Text = controllerRating.ToString();
-            // The energy field is not changed in this method, so textBox62 shows whatever the
+            // The load field is not changed in this method, so textBox62 shows whatever the
             // field holds when the button is pressed. That is 0 until something else assigns it.
-            textBox62.Text = energy.ToString();
+            textBox62.Text = load.ToString();
 
         }
         #endregion
